@@ -1,4 +1,5 @@
 using System.Net;
+using System.Text.RegularExpressions;
 using Xunit;
 
 /// <summary>The started site, asked without following redirects.</summary>
@@ -35,5 +36,11 @@ public static class Site
             Assert.True(found >= 0, text + " missing or out of order");
             at = found + text.Length;
         }
+    }
+
+    /// <summary>The headings of the cards (projects, companies, updates) that the page lists, in order.</summary>
+    public static string[] Cards(string body)
+    {
+        return Regex.Matches(body, "<h3>(.*?)</h3>").Select(match => match.Groups[1].Value).ToArray();
     }
 }
