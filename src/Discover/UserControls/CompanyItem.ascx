@@ -1,0 +1,2 @@
+<%@ Control Language="C#" AutoEventWireup="true" CodeFile="CompanyItem.ascx.cs" Inherits="Discover_UserControls_CompanyItem" %>
+<div><h3><%: Company.CompanyName %></h3><p><%: Company.Description %></p></div>
