@@ -7,8 +7,8 @@ public class CategoryTests
     {
         string body = await Site.Get("FCategory.aspx?CategoryID=1");
         Assert.Contains("\"lblCategoryName\">Education<", body);
-        Assert.Equal(new[] { "Bike Share", "Book Drive", "Waterwells", "Bike Share", "Sports Day", "Music Room", "Art Class", "Book Drive",
-            "Waterwells", "Clinic Van", "Solar Lamps", "Meal Plan" }, Site.Cards(body));
+        Assert.Equal(new[] { "Bike Share", "Book Drive", "Waterwells", "Sports Day", "Music Room", "Art Class", "Book Drive", "Waterwells",
+            "Clean Water", "Solar Lamps", "Meal Plan", "Tom&#39;s Library" }, Site.Cards(body));
     }
 
     [Theory]

@@ -10,12 +10,12 @@ insert into project values
  (5, 'Hidden Draft', 'Draft', 2, 'BJ', 'Draft', 100, now() + interval 1 day, '2026-01-20'),
  (6, 'Waterwells', 'Wells', 1, 'BJ', 'AcceptingDonations', 501, now() - interval 1 day, '2026-01-06'),
  (7, 'Book Drive', 'Books', 1, 'SH', 'AcceptingDonations', 500, now() + interval 20 day, '2026-01-07'),
- (8, 'Meal Plan', 'Meals', 3, 'SH', 'Funded', 900, now() + interval 2 day, '2026-01-08'),
+ (8, 'Meal Plan', 'Meals', 1, 'SH', 'Funded', 900, now() + interval 2 day, '2026-01-08'),
  (9, 'Art Class', 'Paint', 1, 'SH', 'AcceptingDonations', 600, now() + interval 25 day, '2026-01-09'),
  (10, 'Music Room', 'Pianos', 1, 'SH', 'AcceptingDonations', 700, now() + interval 26 day, '2026-01-10'),
- (11, 'Sports Day', 'Balls', 3, 'SH', 'AcceptingDonations', 800, now() + interval 27 day, '2026-01-11'),
+ (11, 'Sports Day', 'Balls', 1, 'SH', 'AcceptingDonations', 800, now() + interval 27 day, '2026-01-11'),
  (12, 'Bike Share', 'Bikes', 3, 'SH', 'AcceptingDonations', 900, now() + interval 28 day, '2026-01-12'),
- (13, 'Solar Lamps', 'Lamps', 3, 'SH', 'Funded', 1000, now() - interval 3 day, '2026-01-13'),
+ (13, 'Solar Lamps', 'Lamps', 1, 'SH', 'Funded', 1000, now() - interval 3 day, '2026-01-13'),
  (14, 'Clinic Van', 'A van', 3, 'SH', 'Funded', 1100, now() - interval 4 day, '2026-01-14');
 insert into backing (ProjectID, Amount) select 6, 10 from seq_1_to_101;
 insert into backing (ProjectID, Amount) select 7, 10 from seq_1_to_100;

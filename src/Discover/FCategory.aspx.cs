@@ -48,10 +48,11 @@ public partial class Discover_FCategory : System.Web.UI.Page
 
                 List<ProjectShowModel> recProjects = projectDAL.GetProjectShowModelListByRecommendCategory(RecommendCategory.CategoryRecommended.ToString(), CategoryID);
 
-                IList<ProjectShowModel> curProjects = projectDAL.GetProjectShowModelList("project.Status='" + ProjectStatus.AcceptingDonations.ToString() + "'"
+                string inCategory = " and project.CategoryID in (select CategoryID from category where CategoryID=" + CategoryID + " or ParentCategoryID=" + CategoryID + ")";//该分类及其二级分类的项目
+                IList<ProjectShowModel> curProjects = projectDAL.GetProjectShowModelList("project.Status='" + ProjectStatus.AcceptingDonations.ToString() + "'" + inCategory
                                                               , 1, 6);                
 
-                IList<ProjectShowModel> succeedProjects = projectDAL.GetProjectShowModelList("project.Status='" + ProjectStatus.Funded.ToString() + "'"
+                IList<ProjectShowModel> succeedProjects = projectDAL.GetProjectShowModelList("project.Status='" + ProjectStatus.Funded.ToString() + "'" + inCategory
                                                               , 1, 3);
                 if (recProjects.Count <= 0 && curProjects.Count <= 0 && succeedProjects.Count <= 0)
                 {

@@ -26,8 +26,8 @@ public partial class Discover_Index : System.Web.UI.Page
             QuasaLia.WADAL.Projects.Project projectDAL = new QuasaLia.WADAL.Projects.Project();
             lblProjectCount.Text = projectDAL.GetCount("").ToString();
             List<ProjectShowModel> recProjects = projectDAL.GetProjectShowModelListByRecommendCategory(RecommendCategory.HOT.ToString());
-            List<ProjectShowModel> hotProjects = projectDAL.GetProjectShowModelListByRecommendCategory(RecommendCategory.Succeed.ToString());
-            List<ProjectShowModel> succedProjects = projectDAL.GetProjectShowModelListByRecommendCategory(RecommendCategory.VeryVeryEasy.ToString());
+            List<ProjectShowModel> hotProjects = projectDAL.GetProjectShowModelListByRecommendCategory(RecommendCategory.VeryVeryEasy.ToString());
+            List<ProjectShowModel> succedProjects = projectDAL.GetProjectShowModelListByRecommendCategory(RecommendCategory.Succeed.ToString());
 
             if (recProjects.Count < 3 || hotProjects.Count < 3 || succedProjects.Count < 3)
             { return; }
