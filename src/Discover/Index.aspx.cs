@@ -27,9 +27,9 @@ public partial class Discover_Index : System.Web.UI.Page
             lblProjectCount.Text = projectDAL.GetCount("").ToString();
             List<ProjectShowModel> recProjects = projectDAL.GetProjectShowModelListByRecommendCategory(RecommendCategory.HOT.ToString());
             List<ProjectShowModel> hotProjects = projectDAL.GetProjectShowModelListByRecommendCategory(RecommendCategory.VeryVeryEasy.ToString());
-            List<ProjectShowModel> succedProjects = projectDAL.GetProjectShowModelListByRecommendCategory(RecommendCategory.Succeed.ToString());
+            List<ProjectShowModel> succeedProjects = projectDAL.GetProjectShowModelListByRecommendCategory(RecommendCategory.Succeed.ToString());
 
-            if (recProjects.Count < 3 || hotProjects.Count < 3 || succedProjects.Count < 3)
+            if (recProjects.Count < 3 || hotProjects.Count < 3 || succeedProjects.Count < 3)
             { return; }
 
             //特色推荐项目
@@ -44,9 +44,9 @@ public partial class Discover_Index : System.Web.UI.Page
             UCHotProject3.Project = hotProjects[2];
 
             //成功项目
-            UCSucceedProject1.Project = succedProjects[0];
-            UCSucceedProject2.Project = succedProjects[1];
-            UCSucceedProject3.Project = succedProjects[2];           
+            UCSucceedProject1.Project = succeedProjects[0];
+            UCSucceedProject2.Project = succeedProjects[1];
+            UCSucceedProject3.Project = succeedProjects[2];           
         }
     }
 

@@ -41,11 +41,11 @@ public partial class Discover_SCategory : System.Web.UI.Page
 
                 BindProjectShowModelList(projectList);
 
-                SearchCriteria categoryCacCriteria = new SearchCriteria();
-                categoryCacCriteria.SearchType = "Category";
-                categoryCacCriteria.pageNumber = 1;
-                categoryCacCriteria.FilterValue = curCategory.CategoryID;
-                Session["SearchCriteria"] = categoryCacCriteria;
+                SearchCriteria categoryCriteria = new SearchCriteria();
+                categoryCriteria.SearchType = "Category";
+                categoryCriteria.pageNumber = 1;
+                categoryCriteria.FilterValue = curCategory.CategoryID;
+                Session["SearchCriteria"] = categoryCriteria;
 
             }
 
@@ -77,10 +77,10 @@ public partial class Discover_SCategory : System.Web.UI.Page
                 projectList = projectDAL.GetNewestProjectShowModelList(1, 12);
                 BindProjectShowModelList(projectList);
 
-                SearchCriteria newestCrieria = new SearchCriteria();
-                newestCrieria.SearchType = "Newest";
-                newestCrieria.pageNumber = 1;
-                HttpContext.Current.Session["SearchCriteria"] = newestCrieria;
+                SearchCriteria newestCriteria = new SearchCriteria();
+                newestCriteria.SearchType = "Newest";
+                newestCriteria.pageNumber = 1;
+                HttpContext.Current.Session["SearchCriteria"] = newestCriteria;
 
 
             }
