@@ -150,7 +150,7 @@ namespace QuasaLia.WADAL.Projects
         }
 
         /// <summary>Projects recommended for the whole site under any of those names, each once.</summary>
-        public List<ProjectShowModel> GetProjectShowModelListByRecommendCatetory(RecommendCategory[] categories, int pageIndex, int pageSize)
+        public List<ProjectShowModel> GetProjectShowModelListByRecommendCategory(RecommendCategory[] categories, int pageIndex, int pageSize)
         {
             return GetRecommended("find_in_set(RecommendCategory, @recommend) and CategoryID is null", pageIndex, pageSize,
                 new MySqlParameter("@recommend", string.Join(",", categories)));

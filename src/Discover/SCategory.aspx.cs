@@ -53,7 +53,7 @@ public partial class Discover_SCategory : System.Web.UI.Page
             {
                 lblCategoryName.Text = "/ 推荐";
 
-                projectList = projectDAL.GetProjectShowModelListByRecommendCatetory(
+                projectList = projectDAL.GetProjectShowModelListByRecommendCategory(
                            new RecommendCategory[] {
                           RecommendCategory.Recommended
                          ,RecommendCategory.HeroNewStory
