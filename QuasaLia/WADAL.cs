@@ -126,9 +126,10 @@ namespace QuasaLia.WADAL.Projects
                 + " order by " + orderBy + ", project.ProjectID desc" + DbHelperSQL.Limit, DbHelperSQL.Paging(pageIndex, pageSize, parameters));
         }
 
-        public List<ProjectShowModel> GetProjectShowModelList(string strWhere, int pageIndex, int pageSize)
+        /// <summary>The matching projects, newest first; the where-clause's @names take the given parameters.</summary>
+        public List<ProjectShowModel> GetProjectShowModelList(string strWhere, int pageIndex, int pageSize, params MySqlParameter[] parameters)
         {
-            return GetPage(strWhere, NewestFirst, pageIndex, pageSize);
+            return GetPage(strWhere, NewestFirst, pageIndex, pageSize, parameters);
         }
 
         List<ProjectShowModel> GetRecommended(string condition, int pageIndex, int pageSize, params MySqlParameter[] parameters)

@@ -9,6 +9,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using QuasaLia.WAModel.Common;
 using QuasaLia.WAModel.Projects;
+using MySqlConnector;
 
 public partial class Discover_FCategory : System.Web.UI.Page
 {
@@ -48,12 +49,12 @@ public partial class Discover_FCategory : System.Web.UI.Page
 
                 List<ProjectShowModel> recProjects = projectDAL.GetProjectShowModelListByRecommendCategory(RecommendCategory.CategoryRecommended.ToString(), CategoryID);
 
-                string inCategory = " and project.CategoryID in (select CategoryID from category where CategoryID=" + CategoryID + " or ParentCategoryID=" + CategoryID + ")";//该分类及其二级分类的项目
+                string inCategory = " and project.CategoryID in (select CategoryID from category where @categoryID in (CategoryID, ParentCategoryID))";//该分类及其二级分类的项目
                 IList<ProjectShowModel> curProjects = projectDAL.GetProjectShowModelList("project.Status='" + ProjectStatus.AcceptingDonations.ToString() + "'" + inCategory
-                                                              , 1, 6);                
+                                                              , 1, 6, new MySqlParameter("@categoryID", CategoryID));                
 
                 IList<ProjectShowModel> succeedProjects = projectDAL.GetProjectShowModelList("project.Status='" + ProjectStatus.Funded.ToString() + "'" + inCategory
-                                                              , 1, 3);
+                                                              , 1, 3, new MySqlParameter("@categoryID", CategoryID));
                 if (recProjects.Count <= 0 && curProjects.Count <= 0 && succeedProjects.Count <= 0)
                 {
                     Response.Redirect("ProjectNotFound.aspx?CategoryID=" + Request["CategoryID"] + "&MainTab=Discover" + "&SearchType=Recommended" + "&CityCode=" + Request["CityCode"]);
